@@ -13,10 +13,10 @@ public class _scene_kite_cutting_1 : MonoBehaviour
 	GameObject[] kite_objects;
 
 	/// <summary>
-	/// Static, so it keeps its value across scene reloads; it is not reset here, so re-entering the
-	/// scene starts the recolour loop from wherever the last visit left it.
+	/// The first piece not yet cut; it starts at 1 on every visit, so a second visit tints its pieces
+	/// as the first did.
 	/// </summary>
-	public static int remaining = 1;
+	public int remaining = 1;
 
 	[SerializeField]
 	int counter = 1;

@@ -19,10 +19,10 @@ public class scene_kit_cutting_2 : MonoBehaviour
     [SerializeField]
     int counter = 1;
     /// <summary>
-    /// Static and never reset here, so a later visit to this scene starts from where the last one
-    /// left it.
+    /// The first piece not yet cut; it starts at 1 on every visit, so a later visit tints its pieces
+    /// too.
     /// </summary>
-    public static int remaining=1 ;
+    public int remaining=1 ;
 
     // Use this for initialization
     void Start()

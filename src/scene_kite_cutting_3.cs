@@ -15,10 +15,10 @@ public class scene_kite_cutting_3 : MonoBehaviour
     [SerializeField]
     GameObject[] kites_;
     /// <summary>
-    /// remaining is static, so it keeps counting across reloads of this scene, unlike counter,
-    /// which resets with the component. A second visit starts the recolour loop at a higher index.
+    /// remaining, the first piece not yet cut, resets with the component like counter, so a second
+    /// visit starts the recolour loop at piece 1 again.
     /// </summary>
-    public static int  remaining = 1;
+    public int  remaining = 1;
 
     [SerializeField]
     GameObject[] kite_objects;

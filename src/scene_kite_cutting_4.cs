@@ -25,10 +25,10 @@ public class scene_kite_cutting_4 : MonoBehaviour
     [SerializeField]
     int counter = 1;
     /// <summary>
-    /// Static, so it is shared by every instance and keeps its value when this scene is loaded
-    /// again; pieces numbered below it keep their colour.
+    /// The first piece not yet cut, 1 again on every visit to this scene; pieces numbered below it
+    /// keep their colour.
     /// </summary>
-    public static int remaining = 1;
+    public int remaining = 1;
 
 	// Use this for initialization
     void Start()

@@ -108,8 +108,8 @@ public static class Player
         var draggable = shown.GetComponent<global::Drag>() != null;
         return $"{name}: position {t.position}, rotation {t.rotation.eulerAngles.z.ToString("0.##", Engine.Numbers)}, scale {t.localScale}, " +
             $"parent {t.parent?.name ?? "none"}, renderer {On<Renderer>(shown)}, collider {On<BoxCollider>(shown)}, button {On<Button>(shown)}, " +
-            $"animator {On<Animator>(shown)}, sprite {sprite?.sprite?.name ?? "none"}, colour {sprite?.color}, " +
-            $"sound {shown.GetComponent<AudioSource>()?.isPlaying}, particle {shown.GetComponent<ParticleSystem>()?.isPlaying}, " +
+            $"animator {On<Animator>(shown)}, sprite {sprite?.sprite?.name ?? "none"}, colour {sprite?.color}, image {shown.GetComponent<Image>()?.color}, " +
+            $"sound {shown.GetComponent<AudioSource>()?.isPlaying}, particle {shown.GetComponent<ParticleSystem>()?.isPlaying} {shown.GetComponent<ParticleSystem>()?.startColor}, " +
             $"draggable {draggable}";
     }
 
