@@ -83,6 +83,7 @@ public class SceneTests : PlayTest
     public void ThreadSceneWindsTheThreads()
     {
         Reach(4);
+        Find("machine_button_1").GetComponent<UnityEngine.UI.Button>().enabled = false;
         Play("tap handle_2 handle_1_button", "wait 4.5", "tap machine_button_1 machine_button_1", "wait 12.5");
         Assert.False(Find("machine_button_1").GetComponent<Renderer>().enabled);
         Assert.Equal(3.4, At("next").x, 3);
@@ -180,6 +181,7 @@ public class SceneTests : PlayTest
         Reach(12, 4);
         Assert.Equal("thread_1", Find("kite_parent_4").transform.parent.name);
         Play("wait 12");
+        Assert.Equal(-1.74, At("char_1").x, 3);
         Assert.Equal(-3.38, At("Image").x, 3);
         Assert.Equal(360 - 43.43, Turned("thread_1"), 2);
         Play("tap top top_button", "wait 1", "tap up button_up_1", "wait 1");

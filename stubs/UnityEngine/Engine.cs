@@ -59,8 +59,6 @@ namespace UnityEngine
             components.Add(component);
             return component;
         }
-
-        public void SendMessage(string methodName, object value = null) => Engine.Send(this, methodName, value);
     }
 
     public class Component : Object
