@@ -106,10 +106,11 @@ public static class Player
         var t = shown.transform;
         var sprite = shown.GetComponent<SpriteRenderer>();
         var draggable = shown.GetComponent<global::Drag>() != null;
+        var particle = shown.GetComponent<ParticleSystem>();
         return $"{name}: position {t.position}, rotation {t.rotation.eulerAngles.z.ToString("0.##", Engine.Numbers)}, scale {t.localScale}, " +
             $"parent {t.parent?.name ?? "none"}, renderer {On<Renderer>(shown)}, collider {On<BoxCollider>(shown)}, button {On<Button>(shown)}, " +
             $"animator {On<Animator>(shown)}, sprite {sprite?.sprite?.name ?? "none"}, colour {sprite?.color}, image {shown.GetComponent<Image>()?.color}, " +
-            $"sound {shown.GetComponent<AudioSource>()?.isPlaying}, particle {shown.GetComponent<ParticleSystem>()?.isPlaying} {shown.GetComponent<ParticleSystem>()?.startColor}, " +
+            $"sound {shown.GetComponent<AudioSource>()?.isPlaying}, particle {particle?.isPlaying} {particle?.startColor}, " +
             $"draggable {draggable}";
     }
 

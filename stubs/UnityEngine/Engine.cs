@@ -79,9 +79,9 @@ namespace UnityEngine
     {
         internal bool started;
 
-        public void StartCoroutine(IEnumerator routine) => Engine.Run(this, routine);
+        public void StartCoroutine(IEnumerator routine) => Engine.Run(routine);
 
-        public void Invoke(string methodName, float time) => Engine.Run(this, Later(methodName, time));
+        public void Invoke(string methodName, float time) => Engine.Run(Later(methodName, time));
 
         IEnumerator Later(string methodName, float time)
         {
@@ -129,7 +129,7 @@ namespace UnityEngine
         public static int frame;
         public static int scene = -1;
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        static readonly List<(MonoBehaviour owner, IEnumerator steps, int due)> routines = new List<(MonoBehaviour, IEnumerator, int)>();
+        static readonly List<(IEnumerator steps, int due)> routines = new List<(IEnumerator, int)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static int? pending;
 
@@ -159,11 +159,11 @@ namespace UnityEngine
         }
 
         /// <summary>Runs the routine at once up to its first yield, then from frame to frame.</summary>
-        internal static void Run(MonoBehaviour owner, IEnumerator steps)
+        internal static void Run(IEnumerator steps)
         {
             if (!steps.MoveNext()) return;
             var seconds = steps.Current is WaitForSeconds wait ? wait.seconds : 0f;
-            routines.Add((owner, steps, frame + Math.Max(1, (int)Math.Ceiling(seconds * FramesPerSecond - 0.001f))));
+            routines.Add((steps, frame + Math.Max(1, (int)Math.Ceiling(seconds * FramesPerSecond - 0.001f))));
         }
 
         /// <summary>Calls a method by name, private or public, with or without its one argument; an IEnumerator runs as a coroutine.</summary>
@@ -204,7 +204,7 @@ namespace UnityEngine
             foreach (var routine in routines.Where(r => r.due <= frame).ToList())
             {
                 routines.Remove(routine);
-                Run(routine.owner, routine.steps);
+                Run(routine.steps);
             }
             Input.key = null;
             if (pending is int next) Load(next);
