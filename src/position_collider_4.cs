@@ -30,7 +30,7 @@ public class position_collider_4 : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find ("k_1_1"), iTween.Hash("x",GameObject.Find("k_1_1 (1)").transform.position.x, "y", GameObject.Find("k_1_1 (1)").transform.position.y));
 			// Rotation is tweened together with the move so both run during the same one-second
 			// wait.
-			iTween.RotateTo (GameObject.Find ("k_1_1"), iTween.Hash("z",GameObject.Find("k_1_1 (1)").transform.rotation.z));
+			iTween.RotateTo (GameObject.Find ("k_1_1"), iTween.Hash("z",GameObject.Find("k_1_1 (1)").transform.rotation.eulerAngles.z));
 			// Covers both the move and the rotate tween before anything else happens.
 			yield return new WaitForSeconds (1);
 			Welmedex_Garririo.HorizontalItween ("tk2dCamera", 0.0f, 1.0f);
@@ -52,7 +52,7 @@ public class position_collider_4 : MonoBehaviour {
 			Welmedex_Garririo.DestroyDrag(other.gameObject);
 			
 			iTween.MoveTo (GameObject.Find ("k_1_2"), iTween.Hash("x",GameObject.Find("k_1_2 (1)").transform.position.x, "y", GameObject.Find("k_1_2 (1)").transform.position.y));
-			iTween.RotateTo (GameObject.Find ("k_1_2"), iTween.Hash("z",GameObject.Find("k_1_2 (1)").transform.rotation.z));
+			iTween.RotateTo (GameObject.Find ("k_1_2"), iTween.Hash("z",GameObject.Find("k_1_2 (1)").transform.rotation.eulerAngles.z));
 			yield return new WaitForSeconds (1);
 			Welmedex_Garririo.HorizontalItween ("tk2dCamera", 0.0f, 1.0f);
 			
@@ -74,7 +74,7 @@ public class position_collider_4 : MonoBehaviour {
 			Welmedex_Garririo.DestroyDrag(other.gameObject);
 			
 			iTween.MoveTo (GameObject.Find ("k_1_3"), iTween.Hash("x",GameObject.Find("k_1_3 (1)").transform.position.x, "y", GameObject.Find("k_1_3 (1)").transform.position.y));
-			iTween.RotateTo (GameObject.Find ("k_1_3"), iTween.Hash("z",GameObject.Find("k_1_3 (1)").transform.rotation.z));
+			iTween.RotateTo (GameObject.Find ("k_1_3"), iTween.Hash("z",GameObject.Find("k_1_3 (1)").transform.rotation.eulerAngles.z));
 			yield return new WaitForSeconds (1);
 			// Once the wait is over, the piece's rotation is set directly to the marker's
 			// rotation. This makes the final angle exact no matter what the rotate tween reached.
@@ -103,7 +103,7 @@ public class position_collider_4 : MonoBehaviour {
 			Welmedex_Garririo.DestroyDrag(other.gameObject);
 			
 			iTween.MoveTo (GameObject.Find ("k_1_4"), iTween.Hash("x",GameObject.Find("k_1_4 (1)").transform.position.x, "y", GameObject.Find("k_1_4 (1)").transform.position.y));
-			iTween.RotateTo (GameObject.Find ("k_1_4"), iTween.Hash("z",GameObject.Find("k_1_4 (1)").transform.rotation.z));
+			iTween.RotateTo (GameObject.Find ("k_1_4"), iTween.Hash("z",GameObject.Find("k_1_4 (1)").transform.rotation.eulerAngles.z));
 			yield return new WaitForSeconds (1);
 			GameObject.Find ("k_1_4").transform.rotation = GameObject.Find ("k_1_4 (1)").transform.rotation;
 			Welmedex_Garririo.HorizontalItween ("tk2dCamera", 0.0f, 1.0f);
@@ -126,7 +126,7 @@ public class position_collider_4 : MonoBehaviour {
 			Welmedex_Garririo.DestroyDrag(other.gameObject);
 			
 			iTween.MoveTo (GameObject.Find ("k_1_5"), iTween.Hash("x",GameObject.Find("k_1_5 (1)").transform.position.x, "y", GameObject.Find("k_1_5 (1)").transform.position.y));
-			iTween.RotateTo (GameObject.Find ("k_1_5"), iTween.Hash("z",GameObject.Find("k_1_5 (1)").transform.rotation.z));
+			iTween.RotateTo (GameObject.Find ("k_1_5"), iTween.Hash("z",GameObject.Find("k_1_5 (1)").transform.rotation.eulerAngles.z));
 			yield return new WaitForSeconds (1);
 			GameObject.Find ("k_1_5").transform.rotation = GameObject.Find ("k_1_5 (1)").transform.rotation;
 			Welmedex_Garririo.HorizontalItween ("tk2dCamera", 0.0f, 1.0f);
@@ -151,7 +151,7 @@ public class position_collider_4 : MonoBehaviour {
 			Welmedex_Garririo.DestroyDrag(other.gameObject);
 			
 			iTween.MoveTo (GameObject.Find ("k_1_6"), iTween.Hash("x",GameObject.Find("k_1_6 (1)").transform.position.x, "y", GameObject.Find("k_1_6 (1)").transform.position.y));
-			iTween.RotateTo (GameObject.Find ("k_1_6"), iTween.Hash("z",GameObject.Find("k_1_6 (1)").transform.rotation.z));
+			iTween.RotateTo (GameObject.Find ("k_1_6"), iTween.Hash("z",GameObject.Find("k_1_6 (1)").transform.rotation.eulerAngles.z));
 			yield return new WaitForSeconds (1);
 			// Rotation is copied before nextItween, so the piece's final angle is set before the
 			// transition begins.

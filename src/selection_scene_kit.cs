@@ -159,10 +159,11 @@ public class selection_scene_kit : MonoBehaviour
 
     IEnumerator set_grid_position_back()
     {
-        // Puts the old grid at x = -20 so it can bounce in from the left next time; this runs at
-        // once, since the wait comes after it.
-        Welmedex_Garririo.Set_Position(previous.transform.name, -20f, GameObject.Find("grid_1").transform.position.y, 0f);
-        yield return new WaitForSeconds(.5f);
+        // Once the old grid's one-second bounce to x = 20 is over, puts it at x = -20 so it can
+        // bounce in from the left next time.
+        GameObject old_grid = previous;
+        yield return new WaitForSeconds(1f);
+        Welmedex_Garririo.Set_Position(old_grid.transform.name, -20f, GameObject.Find("grid_1").transform.position.y, 0f);
     }
 
     void kite_func(int num)

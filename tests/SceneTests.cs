@@ -34,7 +34,7 @@ public class SceneTests : PlayTest
         Play("wait 1.5", "tap page kit_button 1", "wait 1", "tap page kit_button 2", "wait 1");
         Assert.Equal(3.326, At("mover").x, 3);
         Assert.Equal(-0.1017625, At("grid_2").x, 5);
-        Assert.Equal(20, At("grid_1").x, 3);
+        Assert.Equal(-20, At("grid_1").x, 3);
         Play("tap kit_7 kite_func 7", "wait 1", "tap kit_3 kite_func 3", "tap left_button left_button");
         Assert.Equal(7, GameManager.Instance.kite_numb);
         Assert.Equal(3.75, At("next").x, 3);
@@ -120,6 +120,7 @@ public class SceneTests : PlayTest
         {
             string piece = "k_1_" + n;
             Find(piece + " (1)").transform.position = new Vector3(n, -1, 0);
+            Find(piece + " (1)").transform.rotation = Quaternion.Euler(0, 0, 10 * n);
             Play($"tap blue color_button {n}", "wait 1", $"drag cutter {piece}", "wait 7");
             Assert.Equal(Scenes.Colour(n), (Color32)Find(piece).GetComponent<SpriteRenderer>().color);
             Assert.Equal(Scenes.Colour(n), (Color32)Find("back_sheet_1_1").GetComponent<SpriteRenderer>().color);
@@ -128,6 +129,7 @@ public class SceneTests : PlayTest
             Assert.Equal(9.36, At("tk2dCamera").x, 3);
             Play($"drag {piece} position_collider", "wait 3");
             Assert.Equal(new Vector3(n, -1, 0).ToString(), At(piece).ToString());
+            Assert.Equal(buildIndex == 9 ? 10 * n : 0, Turned(piece), 2);
             if (n < pieces) Assert.Equal(1.7, At("blue").y, 3);
         }
         Assert.Equal(Scenes.Colour(1), (Color32)Find("k_1_1").GetComponent<SpriteRenderer>().color);
