@@ -50,7 +50,7 @@ public static class Player
     /// <summary>A tap on a button that is active and on sends METHOD, with NUMBER, to the scene's script.</summary>
     public static void Tap(string button, string method, int? number = null)
     {
-        if (GameObject.Find(button)?.GetComponent<Button>()?.enabled != true)
+        if (!On<Button>(GameObject.Find(button)))
             Engine.Say($"{button} is off");
         else if (!Engine.Send(GameObject.Find("Game_Manager_OBJ"), method, number))
             Engine.Say($"the scene has no {method}");
