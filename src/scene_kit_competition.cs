@@ -21,11 +21,11 @@ public class scene_kit_competition : MonoBehaviour
 
         // Copies the pose and scale of the placeholder kite_parent__ onto the chosen kite.
         GameObject.Find("kite_parent_" + GameManager.Instance.kite_numb).
-            transform.position = GameObject.Find("kite_parent__").transform.transform.position;
+            transform.position = GameObject.Find("kite_parent__").transform.position;
         GameObject.Find("kite_parent_" + GameManager.Instance.kite_numb).
-            transform.rotation = GameObject.Find("kite_parent__").transform.transform.rotation;
+            transform.rotation = GameObject.Find("kite_parent__").transform.rotation;
         GameObject.Find("kite_parent_" + GameManager.Instance.kite_numb).
-            transform.localScale = GameObject.Find("kite_parent__").transform.transform.localScale;
+            transform.localScale = GameObject.Find("kite_parent__").transform.localScale;
         
         iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", 0f, "easetype", iTween.EaseType.easeOutBounce));
         Invoke("move_text_back", 2.5f);
