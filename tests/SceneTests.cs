@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job: each scene played from its load, as the game reaches it.</summary>
+/// <summary>Each scene played from its load, as the game reaches it.</summary>
 public class SceneTests : PlayTest
 {
     [Fact]
