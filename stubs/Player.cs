@@ -24,7 +24,7 @@ public static class Player
             case null:
                 break;
             case "tap" when words.Length >= 3:
-                Tap(words[1], words[2], words.Length > 3 ? int.Parse(words[3]) : (int?)null);
+                Tap(words[1], words[2], words.Length > 3 ? int.Parse(words[3]) : null);
                 break;
             case "drag" when words.Length == 3:
                 Drag(words[1], words[2]);
